@@ -23,6 +23,11 @@ namespace Rewiks
             this.yearLabel = new System.Windows.Forms.Label();
             this.yearPicker = new System.Windows.Forms.ComboBox();
             this.button1 = new System.Windows.Forms.Button();
+            this.menuStrip = new System.Windows.Forms.MenuStrip();
+            this.userManualToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.aboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuStrip.SuspendLayout();
             this.SuspendLayout();
             // 
             // installationCopyNameText
@@ -30,14 +35,14 @@ namespace Rewiks
             this.installationCopyNameText.BackColor = System.Drawing.Color.White;
             this.installationCopyNameText.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
             this.installationCopyNameText.ForeColor = System.Drawing.Color.Black;
-            this.installationCopyNameText.Location = new System.Drawing.Point(161, 22);
+            this.installationCopyNameText.Location = new System.Drawing.Point(161, 46);
             this.installationCopyNameText.Name = "installationCopyNameText";
             this.installationCopyNameText.Size = new System.Drawing.Size(153, 22);
             this.installationCopyNameText.TabIndex = 2;
             // 
             // unpackButton
             // 
-            this.unpackButton.Location = new System.Drawing.Point(44, 95);
+            this.unpackButton.Location = new System.Drawing.Point(44, 119);
             this.unpackButton.Name = "unpackButton";
             this.unpackButton.Size = new System.Drawing.Size(111, 30);
             this.unpackButton.TabIndex = 4;
@@ -48,7 +53,7 @@ namespace Rewiks
             // installationNameLabel
             // 
             this.installationNameLabel.AutoSize = true;
-            this.installationNameLabel.Location = new System.Drawing.Point(43, 27);
+            this.installationNameLabel.Location = new System.Drawing.Point(43, 51);
             this.installationNameLabel.Name = "installationNameLabel";
             this.installationNameLabel.Size = new System.Drawing.Size(112, 13);
             this.installationNameLabel.TabIndex = 6;
@@ -57,7 +62,7 @@ namespace Rewiks
             // yearLabel
             // 
             this.yearLabel.AutoSize = true;
-            this.yearLabel.Location = new System.Drawing.Point(59, 57);
+            this.yearLabel.Location = new System.Drawing.Point(59, 81);
             this.yearLabel.Name = "yearLabel";
             this.yearLabel.Size = new System.Drawing.Size(96, 13);
             this.yearLabel.TabIndex = 8;
@@ -67,14 +72,14 @@ namespace Rewiks
             // 
             this.yearPicker.FormatString = "N0";
             this.yearPicker.FormattingEnabled = true;
-            this.yearPicker.Location = new System.Drawing.Point(161, 57);
+            this.yearPicker.Location = new System.Drawing.Point(161, 81);
             this.yearPicker.Name = "yearPicker";
             this.yearPicker.Size = new System.Drawing.Size(85, 21);
             this.yearPicker.TabIndex = 9;
             // 
             // button1
             // 
-            this.button1.Location = new System.Drawing.Point(206, 95);
+            this.button1.Location = new System.Drawing.Point(206, 119);
             this.button1.Name = "button1";
             this.button1.Size = new System.Drawing.Size(111, 30);
             this.button1.TabIndex = 10;
@@ -82,25 +87,58 @@ namespace Rewiks
             this.button1.UseVisualStyleBackColor = true;
             this.button1.Click += new System.EventHandler(this.button1_Click);
             // 
+            // menuStrip
+            // 
+            this.menuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.userManualToolStripMenuItem,
+            this.closeToolStripMenuItem,
+            this.aboutToolStripMenuItem});
+            this.menuStrip.Location = new System.Drawing.Point(0, 0);
+            this.menuStrip.Name = "menuStrip";
+            this.menuStrip.Size = new System.Drawing.Size(342, 24);
+            this.menuStrip.TabIndex = 11;
+            // 
+            // userManualToolStripMenuItem
+            // 
+            this.userManualToolStripMenuItem.Name = "userManualToolStripMenuItem";
+            this.userManualToolStripMenuItem.Text = "Instrukcja obsługi";
+            this.userManualToolStripMenuItem.Click += new System.EventHandler(this.userManualToolStripMenuItem_Click);
+            // 
+            // closeToolStripMenuItem
+            // 
+            this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
+            this.closeToolStripMenuItem.Text = "Zamknij";
+            this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
+            // 
+            // aboutToolStripMenuItem
+            // 
+            this.aboutToolStripMenuItem.Name = "aboutToolStripMenuItem";
+            this.aboutToolStripMenuItem.Text = "O programie";
+            this.aboutToolStripMenuItem.Click += new System.EventHandler(this.aboutToolStripMenuItem_Click);
+            // 
             // InstallationWindow
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(342, 148);
+            this.ClientSize = new System.Drawing.Size(342, 172);
             this.Controls.Add(this.button1);
             this.Controls.Add(this.yearPicker);
             this.Controls.Add(this.yearLabel);
             this.Controls.Add(this.installationNameLabel);
             this.Controls.Add(this.unpackButton);
             this.Controls.Add(this.installationCopyNameText);
+            this.Controls.Add(this.menuStrip);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.MainMenuStrip = this.menuStrip;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "InstallationWindow";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Dokumentacja Rewizyjna Rewiks";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainWindow_FormClosing);
+            this.menuStrip.ResumeLayout(false);
+            this.menuStrip.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -113,5 +151,9 @@ namespace Rewiks
         private System.Windows.Forms.Label yearLabel;
         private System.Windows.Forms.ComboBox yearPicker;
         private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.MenuStrip menuStrip;
+        private System.Windows.Forms.ToolStripMenuItem userManualToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem aboutToolStripMenuItem;
     }
 }

@@ -109,7 +109,7 @@ namespace Rewiks
                 return;
             }
 
-            if (r == InstallationResultArgs.InstallationResult.Success)
+            if (r == InstallationResultArgs.InstallationResult.OK)
             {
                 this.instalationProgressWindow.success();
                 return;

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 
 
-using Rewiks.view.main;
 using log4net.Config;
 using log4net.Layout;
 using log4net.Appender;
@@ -23,7 +22,7 @@ namespace Rewiks
 
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new MainWindow() { StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen });
+            Application.Run(new InstallationWindow() { StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen });
         }
     }
 }

@@ -100,6 +100,7 @@ namespace Rewiks
             }
 
             regKey.SetValue("FieldCalcSecurityLevel", 0, RegistryValueKind.DWord);
+            regKey.Close();
 
             return true;
         }
@@ -250,6 +251,7 @@ namespace Rewiks
             securityKey.SetValue("Description", "0", RegistryValueKind.String);
             securityKey.SetValue("Path", dir, RegistryValueKind.ExpandString);
             securityKey.SetValue("AlsoSubFolders", 1, RegistryValueKind.DWord);
+            securityKey.Close();
         }
     }
 }
