@@ -247,11 +247,13 @@ namespace Rewiks
             int i;
             for (i = -1; regKey.OpenSubKey("Location" + (++i)) != null;) ;
 
+            securityKey.Close();
             securityKey = regKey.CreateSubKey("Location" + i);
             securityKey.SetValue("Description", "0", RegistryValueKind.String);
             securityKey.SetValue("Path", dir, RegistryValueKind.ExpandString);
             securityKey.SetValue("AlsoSubFolders", 1, RegistryValueKind.DWord);
             securityKey.Close();
+            regKey.Close();
         }
     }
 }

@@ -8,7 +8,7 @@ namespace Rewiks.files
     {
         public static String getHelpFilePath()
         {
-            return "resource\\help.pdf";
+            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "resource\\help.pdf");
         }
 
         public static Stream getApplicationStream()

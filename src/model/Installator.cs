@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.IO;
 using Rewiks.action.install;
 using Rewiks.files;
 using Rewiks.tool.examinations;
@@ -41,7 +42,11 @@ namespace Rewiks.model
             string targetDirectory = Examinations.getExaminationsYearFolder(year) + "\\" + examinationName;
             string unzipDirectoryName = Examinations.getExaminationsYearFolder(year) + "\\" + examinationName;
 
-            if (ZipManager.unpackZip(FileLocator.getApplicationStream(), unzipDirectoryName))
+            Stream applicationStream = FileLocator.getApplicationStream();
+            bool unpacked = ZipManager.unpackZip(applicationStream, unzipDirectoryName);
+            applicationStream.Dispose();
+
+            if (unpacked)
             {
                 // Hiding and Office registration happen only after a successful unpack.
                 ApplicationFilesHidder.hideFilesAndDirectories(targetDirectory);
