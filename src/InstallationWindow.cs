@@ -156,14 +156,14 @@ namespace Rewiks
         //
         // When user closes window stop the result checker
         //
-        private void MainWindow_FormClosing(object sender, FormClosingEventArgs e)
+        private void InstallationWindow_FormClosing(object sender, FormClosingEventArgs e)
         {
             // The checker sees the flag only after its current sleep, so it can take up to one
             // second to exit.
             workResultChecker.stop();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void cancelButton_Click(object sender, EventArgs e)
         {
             Close();
         }
