@@ -55,15 +55,15 @@ namespace Rewiks
 
         public static String getApplicationFolder()
         {
-            RegistryKey d = Registry.CurrentUser;   // na poziomie użytkownika.
-            d = d.OpenSubKey("Software\\VB and VBA Program Settings\\Valberel\\Dokumentcja_rewizyjna");                // pobieramy klucz pod którym znajdują się wpisy programu
+            RegistryKey documentationKey = Registry.CurrentUser;   // na poziomie użytkownika.
+            documentationKey = documentationKey.OpenSubKey("Software\\VB and VBA Program Settings\\Valberel\\Dokumentcja_rewizyjna");                // pobieramy klucz pod którym znajdują się wpisy programu
 
-            if (d == null)                          // jeżeli klucz nie istnieje
+            if (documentationKey == null)                          // jeżeli klucz nie istnieje
             {
                 return null;
             }
 
-            Object result = d.GetValue("AppFolder", "");
+            Object result = documentationKey.GetValue("AppFolder", "");
             
             if (result.ToString().Equals(""))
             {
@@ -107,9 +107,9 @@ namespace Rewiks
 
         private static String getWordVersion()
         {
-            RegistryKey baseUserRegKey = Registry.LocalMachine;
-            baseUserRegKey = baseUserRegKey.OpenSubKey("SOFTWARE\\Microsoft\\Office\\");
-            RegistryKey officeKey = baseUserRegKey.OpenSubKey("14.0");
+            RegistryKey baseMachineRegKey = Registry.LocalMachine;
+            baseMachineRegKey = baseMachineRegKey.OpenSubKey("SOFTWARE\\Microsoft\\Office\\");
+            RegistryKey officeKey = baseMachineRegKey.OpenSubKey("14.0");
             RegistryKey wordKey = null;
 
             if (officeKey != null)
@@ -121,7 +121,7 @@ namespace Rewiks
                 }
             }
 
-            officeKey = baseUserRegKey.OpenSubKey("12.0");
+            officeKey = baseMachineRegKey.OpenSubKey("12.0");
             if (officeKey != null)
             {
                 wordKey = officeKey.OpenSubKey("Word");
@@ -131,7 +131,7 @@ namespace Rewiks
                 }
             }
 
-            officeKey = baseUserRegKey.OpenSubKey("11.0");
+            officeKey = baseMachineRegKey.OpenSubKey("11.0");
             if (officeKey != null)
             {
                 wordKey = officeKey.OpenSubKey("Word");
@@ -148,35 +148,35 @@ namespace Rewiks
         private static String getExcelVersion()
         {
 
-            RegistryKey baseUserRegKey = Registry.LocalMachine;
-            baseUserRegKey = baseUserRegKey.OpenSubKey("SOFTWARE\\Microsoft\\Office\\");
-            RegistryKey officeKey = baseUserRegKey.OpenSubKey("14.0");
-            RegistryKey wordKey = null;
+            RegistryKey baseMachineRegKey = Registry.LocalMachine;
+            baseMachineRegKey = baseMachineRegKey.OpenSubKey("SOFTWARE\\Microsoft\\Office\\");
+            RegistryKey officeKey = baseMachineRegKey.OpenSubKey("14.0");
+            RegistryKey excelKey = null;
 
             if (officeKey != null)
             {
-                wordKey = officeKey.OpenSubKey("Excel");
-                if (wordKey != null)
+                excelKey = officeKey.OpenSubKey("Excel");
+                if (excelKey != null)
                 {
                     return "14.0";
                 }
             }
 
-            officeKey = baseUserRegKey.OpenSubKey("12.0");
+            officeKey = baseMachineRegKey.OpenSubKey("12.0");
             if (officeKey != null)
             {
-                wordKey = officeKey.OpenSubKey("Excel");
-                if (wordKey != null)
+                excelKey = officeKey.OpenSubKey("Excel");
+                if (excelKey != null)
                 {
                     return "12.0";
                 }
             }
 
-            officeKey = baseUserRegKey.OpenSubKey("11.0");
+            officeKey = baseMachineRegKey.OpenSubKey("11.0");
             if (officeKey != null)
             {
-                wordKey = officeKey.OpenSubKey("Excel");
-                if (wordKey != null)
+                excelKey = officeKey.OpenSubKey("Excel");
+                if (excelKey != null)
                 {
                     return "11.0";
                 }
@@ -218,13 +218,13 @@ namespace Rewiks
 
             RegistryKey baseUserRegKey = Registry.CurrentUser;
             baseUserRegKey = baseUserRegKey.OpenSubKey("Software\\Microsoft\\Office\\" + officeVersion, true);
-            RegistryKey wordKey = baseUserRegKey.OpenSubKey("Excel", true);
-            if (wordKey == null)
+            RegistryKey excelKey = baseUserRegKey.OpenSubKey("Excel", true);
+            if (excelKey == null)
             {
-                wordKey = baseUserRegKey.CreateSubKey("Excel");
+                excelKey = baseUserRegKey.CreateSubKey("Excel");
             }
 
-            registerTrustedLocation(destinationDirectory, wordKey);
+            registerTrustedLocation(destinationDirectory, excelKey);
 
             return true;
         }
