@@ -40,10 +40,9 @@ namespace Rewiks.model
             }
 
             string targetDirectory = Examinations.getExaminationsYearFolder(year) + "\\" + examinationName;
-            string unzipDirectoryName = Examinations.getExaminationsYearFolder(year) + "\\" + examinationName;
 
             Stream applicationStream = FileLocator.getApplicationStream();
-            bool unpacked = ZipManager.unpackZip(applicationStream, unzipDirectoryName);
+            bool unpacked = ZipManager.unpackZip(applicationStream, targetDirectory);
             applicationStream.Dispose();
 
             if (unpacked)
@@ -51,11 +50,11 @@ namespace Rewiks.model
                 // Hiding and Office registration happen only after a successful unpack.
                 ApplicationFilesHidder.hideFilesAndDirectories(targetDirectory);
                 RegistryHelper.registerNoLinkUpdatePromptWord();
-                RegistryHelper.registerTrustedLocationForWordAndExcell(unzipDirectoryName);
+                RegistryHelper.registerTrustedLocationForWordAndExcell(targetDirectory);
                 // The result is raised before the folder opens, so handlers have already run if
                 // Process.Start throws.
                 onInstallFinish(new InstallationResultArgs(InstallationResultArgs.InstallationResult.OK));
-                Process.Start(unzipDirectoryName);
+                Process.Start(targetDirectory);
             }
             else
             {

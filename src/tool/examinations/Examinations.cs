@@ -81,8 +81,6 @@ namespace Rewiks.tool.examinations
 
         public static String getExaminationFolder(String examinationName, int year)
         {
-            RegistryHelper.getApplicationFolder();
-
             return getExaminationsYearFolder(year) + "\\" + examinationName;
         }
 
