@@ -41,9 +41,11 @@ namespace Rewiks.model
 
             string targetDirectory = Examinations.getExaminationsYearFolder(year) + "\\" + examinationName;
 
-            Stream applicationStream = FileLocator.getApplicationStream();
-            bool unpacked = ZipManager.unpackZip(applicationStream, targetDirectory);
-            applicationStream.Dispose();
+            bool unpacked;
+            using (Stream applicationStream = FileLocator.getApplicationStream())
+            {
+                unpacked = ZipManager.unpackZip(applicationStream, targetDirectory);
+            }
 
             if (unpacked)
             {
