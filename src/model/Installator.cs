@@ -39,7 +39,7 @@ namespace Rewiks.model
                 return;
             }
 
-            string targetDirectory = Examinations.getExaminationsYearFolder(year) + "\\" + examinationName;
+            string targetDirectory = Examinations.getExaminationFolder(examinationName, year);
 
             bool unpacked;
             using (Stream applicationStream = FileLocator.getApplicationStream())
